@@ -169,7 +169,7 @@ int HsCipherBufferDecrypt(int algorithm, int set_key, const unsigned char *key, 
                         NULL, 1);
 }
 
-// Reads the whole file into a buffer with room for one more block after it.
+// Reads the whole file into a buffer with room for one more cipher block after it.
 static int read_file(const char *filename, unsigned char **buf, size_t *len)
 {
     unsigned char *data = NULL, *grown;
@@ -355,36 +355,21 @@ int HsCipherHashFullBuffer(int algorithm, const unsigned char *inbuf, int buflen
 
 int HsCipherHashFile(int algorithm, const char *filename, unsigned char *outbuf, int *outbuf_len)
 {
-    unsigned char block[4096];
-    gcry_md_hd_t hd;
-    size_t n;
-    int md = md_algo(algorithm), nRC = HS_CIPHER_RC_OK;
-    FILE *f;
+    unsigned char *buf;
+    size_t len;
+    int md = md_algo(algorithm), nRC;
 
     if (md == 0)
         return HS_CIPHER_RC_BAD_ALG;
     if (filename == NULL || outbuf == NULL || outbuf_len == NULL)
         return HS_CIPHER_RC_INV_PAR;
-    f = fopen(filename, "rb");
-    if (f == NULL)
-        return HS_CIPHER_RC_FOPEN_ERR;
-    if (gcry_md_open(&hd, md, 0) != 0)
-    {
-        fclose(f);
-        return HS_CIPHER_RC_ERR;
-    }
-    while ((n = fread(block, 1, sizeof block, f)) > 0)
-        gcry_md_write(hd, block, n);
-    if (ferror(f))
-        nRC = HS_CIPHER_RC_FREAD_ERR;
-    else
-    {
-        *outbuf_len = gcry_md_get_algo_dlen(md);
-        memcpy(outbuf, gcry_md_read(hd, md), *outbuf_len);
-    }
-    gcry_md_close(hd);
-    fclose(f);
-    return nRC;
+    nRC = read_file(filename, &buf, &len);
+    if (nRC != HS_CIPHER_RC_OK)
+        return nRC;
+    gcry_md_hash_buffer(md, outbuf, buf, len);
+    *outbuf_len = gcry_md_get_algo_dlen(md);
+    free(buf);
+    return HS_CIPHER_RC_OK;
 }
 
 static int hex_digit(char c)
