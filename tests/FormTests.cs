@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -97,9 +98,14 @@ namespace HsCipherTests
         [Fact]
         public void BrowsePutsTheChosenFileIntoTheInFileBox()
         {
-            string path = Path.GetTempFileName();
+            // Mono's dialog opens where it last was; a folder that is gone there deadlocks it.
+            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            string path = Path.Combine(Directory.CreateDirectory(folder).FullName, "in.bin");
+            File.WriteAllText(path, "");
             using (var form = Demo.Open())
             {
+                ((OpenFileDialog)form.GetType().GetField("openFileDialog1", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .GetValue(form)).InitialDirectory = folder;
                 Demo.Click(form, "button2", dialog =>
                 {
                     var name = Descendants(dialog).OfType<ComboBox>().FirstOrDefault(c => c.Text == "openFileDialog1");
@@ -111,7 +117,7 @@ namespace HsCipherTests
                 });
                 Assert.Equal(path, Demo.Find<TextBox>(form, "textBoxInfile").Text);
             }
-            File.Delete(path);
+            Directory.Delete(folder, true);
         }
 
         [Theory]
