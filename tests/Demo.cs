@@ -40,13 +40,19 @@ namespace HsCipherTests
             {
                 if (open.GetType().Name != "MessageBoxForm")
                     return false;
-                message = (string)open.GetType()
-                    .GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .GetValue(open);
+                message = Field<string>(open, "msgbox_text");
                 open.Close();
                 return true;
             });
             return message;
+        }
+
+        /// <summary>
+        /// The private field name of owner, such as Form1's designer fields or Mono's own.
+        /// </summary>
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
 
         /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -83,7 +82,7 @@ namespace HsCipherTests
                 Assert.Equal("File encrypt / decrypt OK", Demo.Click(form, "buttonFile"));
                 byte[] encrypted = File.ReadAllBytes(Path.Combine(dir, "crypt"));
                 Assert.Equal(1008, encrypted.Length);
-                Assert.Equal("cfd1d2e5a9be9cdf501f13b892bd2248", string.Concat(encrypted.Take(16).Select(b => b.ToString("x2"))));
+                Assert.Equal("cfd1d2e5a9be9cdf501f13b892bd2248", HsCipherTests.Hex(encrypted, 16));
 
                 Demo.Find<RadioButton>(form, "radioButtonDecrypt").Checked = true;
                 Assert.Equal("Decrypt File", Demo.Find<Button>(form, "buttonFile").Text);
@@ -99,13 +98,12 @@ namespace HsCipherTests
         public void BrowsePutsTheChosenFileIntoTheInFileBox()
         {
             // Mono's dialog opens where it last was; a folder that is gone there deadlocks it.
-            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            string path = Path.Combine(Directory.CreateDirectory(folder).FullName, "in.bin");
+            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            string path = Path.Combine(folder, "in.bin");
             File.WriteAllText(path, "");
             using (var form = Demo.Open())
             {
-                ((OpenFileDialog)form.GetType().GetField("openFileDialog1", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .GetValue(form)).InitialDirectory = folder;
+                Demo.Field<OpenFileDialog>(form, "openFileDialog1").InitialDirectory = folder;
                 Demo.Click(form, "button2", dialog =>
                 {
                     var name = Descendants(dialog).OfType<ComboBox>().FirstOrDefault(c => c.Text == "openFileDialog1");

@@ -14,7 +14,7 @@ namespace HsCipherTests
         const int HS_HALG_MD5 = 8;
         const int HS_CIPHER_RC_FOPEN_ERR = 5;
 
-        static string Hex(byte[] buf, int len)
+        internal static string Hex(byte[] buf, int len)
         {
             var sb = new StringBuilder();
             for (int i = 0; i < len; i++)
