@@ -44,6 +44,18 @@ namespace HsCipherTests
                     Assert.Equal(Demo.Find<TextBox>(form, "textBoxExpRes").Text,
                                  Demo.Find<TextBox>(form, "textBoxRealRes").Text, ignoreCase: true);
                 });
+
+                // 300 bytes of input, more than 256: AES vector 1's key encrypts, vector 2's decrypts
+                string input = string.Concat(Enumerable.Range(0, 300).Select(i => (i * 7 % 256).ToString("x2")));
+                Demo.Find<ComboBox>(form, "comboBoxBufAlg").SelectedIndex = 0;
+                Demo.Find<TextBox>(form, "textBoxInbuf").Text = input;
+                Assert.Null(Demo.Click(form, "button1"));
+                string encrypted = Demo.Find<TextBox>(form, "textBoxRealRes").Text;
+                Assert.Equal(608, encrypted.Length);
+                Demo.Find<ComboBox>(form, "comboBoxBufTv").SelectedIndex = 1;
+                Demo.Find<TextBox>(form, "textBoxInbuf").Text = encrypted;
+                Assert.Null(Demo.Click(form, "button1"));
+                Assert.Equal(input + "00000000", Demo.Find<TextBox>(form, "textBoxRealRes").Text);
             }
         }
 

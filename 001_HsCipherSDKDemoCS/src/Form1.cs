@@ -842,11 +842,12 @@ namespace HsCipherSDK_DemoCS
             int nRC = HS_CIPHER_RC_OK;
             int nBufSize = 0;
             StringBuilder Hexinbuf = new StringBuilder(textBoxInbuf.Text); 
-            // The fixed 256-byte buffers take at most 512 hex digits of input or key.
-            byte[] Inbuf = new byte[256];
+            // Sized from the hex digit counts, never below 256 bytes; Outbuf has room for one more
+            // cipher block (16 bytes at most).
+            byte[] Inbuf = new byte[Math.Max(256, Hexinbuf.Length / 2)];
             StringBuilder Hexkeybuf = new StringBuilder(textBoxKey.Text); 
-            byte[] Keybuf = new byte[256]; 
-            byte[] Outbuf = new byte[256];
+            byte[] Keybuf = new byte[Math.Max(256, Hexkeybuf.Length / 2)]; 
+            byte[] Outbuf = new byte[Math.Max(256, Hexinbuf.Length / 2 + 16)];
             StringBuilder sb = new StringBuilder(256);
 
             // convert hex in buffer to byte array
@@ -1000,8 +1001,8 @@ namespace HsCipherSDK_DemoCS
             StringBuilder HexinBuf = new StringBuilder(textBoxFileKey.Text); 
             StringBuilder Infile = new StringBuilder(textBoxInfile.Text); 
             StringBuilder OutFile = new StringBuilder(textBoxOutfile.Text);
-            // Holds key bytes only; 256 bytes take up to 512 hex digits.
-            byte[] finbuf = new byte[256]; 
+            // Holds key bytes only, sized from the hex digit count and never below 256 bytes.
+            byte[] finbuf = new byte[Math.Max(256, HexinBuf.Length / 2)]; 
             string msg; 
 
             // convert hex key to bin in buffur
