@@ -51,8 +51,8 @@ namespace HsCipherTests
         public void BinaryToHex()
         {
             byte[] dst = new byte[6];
-            Assert.Equal(6, HsCipher.HsCipherBufBin2Hex(new StringBuilder("a\n~"), dst, 3));
-            Assert.Equal("610a7e", Encoding.ASCII.GetString(dst));
+            Assert.Equal(6, HsCipher.HsCipherBufBin2Hex(new byte[] { 0x61, 0x00, 0xff }, dst, 3));
+            Assert.Equal("6100ff", Encoding.ASCII.GetString(dst));
         }
     }
 }

@@ -142,7 +142,8 @@ namespace HsCipherSdkDllCs
         /// </summary>
         [DllImport("HsCipherSDKdll.dll")]
         public static extern int HsCipherBufBin2Hex(
-	        StringBuilder                      src,    //In - source buffer
+	        [MarshalAs(UnmanagedType.LPArray)]
+	        byte []                            src,    //In - source buffer
 	        [MarshalAs(UnmanagedType.LPArray)]			        
 	        byte []                            dst,    //Out - destination buffer.  Must be twice as big as source buffer.
 	        int                                len     //In - length of source buffer in bytes
