@@ -46,7 +46,7 @@ namespace HsCipherTests
                 });
 
                 // 300 bytes of input, more than 256: AES vector 1's key encrypts, vector 2's decrypts
-                string input = string.Concat(Enumerable.Range(0, 300).Select(i => (i * 7 % 256).ToString("x2")));
+                string input = HsCipherTests.Hex(Enumerable.Range(0, 300).Select(i => (byte)(i * 7)).ToArray(), 300);
                 Demo.Find<ComboBox>(form, "comboBoxBufAlg").SelectedIndex = 0;
                 Demo.Find<TextBox>(form, "textBoxInbuf").Text = input;
                 Assert.Null(Demo.Click(form, "button1"));
