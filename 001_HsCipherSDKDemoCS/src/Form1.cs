@@ -996,17 +996,15 @@ namespace HsCipherSDK_DemoCS
         private void buttonFile_Click(object sender, EventArgs e)
         {
             int nRC;
-            // Despite its name, this holds the key as hex; the file contents never pass through
-            // this form.
-            StringBuilder HexinBuf = new StringBuilder(textBoxFileKey.Text); 
+            StringBuilder Hexkeybuf = new StringBuilder(textBoxFileKey.Text); 
             StringBuilder Infile = new StringBuilder(textBoxInfile.Text); 
             StringBuilder OutFile = new StringBuilder(textBoxOutfile.Text);
-            // Holds key bytes only, sized from the hex digit count and never below 256 bytes.
-            byte[] finbuf = new byte[Math.Max(256, HexinBuf.Length / 2)]; 
+            // Sized from the hex digit count and never below 256 bytes.
+            byte[] Keybuf = new byte[Math.Max(256, Hexkeybuf.Length / 2)]; 
             string msg; 
 
             // convert hex key to bin in buffur
-            nRC = HsCipher.HsCipherHexBuf2Bin(HexinBuf, finbuf, HexinBuf.Length);
+            nRC = HsCipher.HsCipherHexBuf2Bin(Hexkeybuf, Keybuf, Hexkeybuf.Length);
             // Same convention as in button1_Click: 0 from the conversion means failure.
             if (nRC == 0)
             {
@@ -1021,8 +1019,8 @@ namespace HsCipherSDK_DemoCS
             {
                 // Encrypt
                 nRC = HsCipher.HsCipherFileEncrypt(comboBoxFileAlg.SelectedIndex,
-                                                        finbuf,
-                                                        HexinBuf.Length / 2 * 8,
+                                                        Keybuf,
+                                                        Hexkeybuf.Length / 2 * 8,
                                                         Infile,
                                                         OutFile);
             }
@@ -1030,8 +1028,8 @@ namespace HsCipherSDK_DemoCS
             {
                 // Decrypt 
                 nRC = HsCipher.HsCipherFileDecrypt(comboBoxFileAlg.SelectedIndex,
-                                                        finbuf,
-                                                        HexinBuf.Length / 2 * 8,
+                                                        Keybuf,
+                                                        Hexkeybuf.Length / 2 * 8,
                                                         Infile,
                                                         OutFile);
             }
