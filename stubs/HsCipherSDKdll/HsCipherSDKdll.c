@@ -402,7 +402,7 @@ int HsCipherHexBuf2Bin(const char *src, unsigned char *dst, int len)
 }
 
 // len bytes into 2 * len lowercase hex characters; returns the characters written.
-int HsCipherBufBin2Hex(const char *src, unsigned char *dst, int len)
+int HsCipherBufBin2Hex(const unsigned char *src, unsigned char *dst, int len)
 {
     static const char digits[] = "0123456789abcdef";
     int i;
@@ -411,8 +411,8 @@ int HsCipherBufBin2Hex(const char *src, unsigned char *dst, int len)
         return 0;
     for (i = 0; i < len; i++)
     {
-        dst[2 * i] = digits[(unsigned char)src[i] >> 4];
-        dst[2 * i + 1] = digits[(unsigned char)src[i] & 0x0f];
+        dst[2 * i] = digits[src[i] >> 4];
+        dst[2 * i + 1] = digits[src[i] & 0x0f];
     }
     return 2 * len;
 }
